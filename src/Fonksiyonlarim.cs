@@ -58,7 +58,7 @@ namespace CppCLRWinformsProjekt
             try
             {
 
-                g3 = "https://updates.example/Update/update_html.php";
+                g3 = Environment.GetEnvironmentVariable("UPDATE_URL") ?? "https://updates.example/Update/update_html.php";
                 g2 = client.DownloadData(g3);
                 // The response bytes are decoded as UTF-8 whatever charset the server declares,
                 // then set as the browser's document text.

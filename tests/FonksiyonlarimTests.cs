@@ -35,5 +35,28 @@ namespace GoogleSearchBot.Tests
             Assert.Equal(2, lines.Length);
             Assert.EndsWith(": ikinci", lines[1]);
         }
+
+        [Fact]
+        public void UpdateWeb()
+        {
+            HttpListener listener = new HttpListener();
+            listener.Prefixes.Add("http://127.0.0.1:8731/");
+            listener.Start();
+            Task<string> istek = Task.Run(() =>
+            {
+                HttpListenerContext context = listener.GetContext();
+                context.Response.Close(new byte[] { 60, 112, 62 }, false);
+                return context.Request.HttpMethod + " " + context.Request.Url.AbsolutePath;
+            });
+            Environment.SetEnvironmentVariable("UPDATE_URL", "http://127.0.0.1:8731/Update/update_html.php");
+            fonksiyonlarim.UpdateWeb(new WebBrowser());
+            Assert.True(istek.Wait(10000));
+            Assert.Equal("GET /Update/update_html.php", istek.Result);
+            listener.Close();
+
+            // Sunucu kapalıyken sessiz kalır
+            fonksiyonlarim.UpdateWeb(new WebBrowser());
+            Environment.SetEnvironmentVariable("UPDATE_URL", null);
+        }
     }
 }
