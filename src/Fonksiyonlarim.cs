@@ -72,6 +72,7 @@ namespace CppCLRWinformsProjekt
             {
 
             }
+            client.Dispose();
 
         }
 
@@ -90,6 +91,7 @@ namespace CppCLRWinformsProjekt
             try
             {
                 process.Start();
+                process.Dispose();
                 // Returns 1 once the process starts, without waiting for it to exit.
                 return 1;
             }
