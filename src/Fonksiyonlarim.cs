@@ -50,22 +50,18 @@ namespace CppCLRWinformsProjekt
         public float LoginIMGSearch = 0.50f;
         public void UpdateWeb(WebBrowser webBrowser)
         {
-            string g = null;
-            byte[] g2 = null;
-            string g3 = null;
-
             WebClient client = new WebClient();
             try
             {
 
-                g3 = Environment.GetEnvironmentVariable("UPDATE_URL") ?? "https://updates.example/Update/update_html.php";
-                g2 = client.DownloadData(g3);
+                string url = Environment.GetEnvironmentVariable("UPDATE_URL") ?? "https://updates.example/Update/update_html.php";
+                byte[] data = client.DownloadData(url);
                 // The response bytes are decoded as UTF-8 whatever charset the server declares,
                 // then set as the browser's document text.
-                g = System.Text.Encoding.UTF8.GetString(g2);
+                string html = System.Text.Encoding.UTF8.GetString(data);
 
                 // Belge metnini yenile
-                webBrowser.DocumentText = g;
+                webBrowser.DocumentText = html;
 
             }
             catch (Exception)
