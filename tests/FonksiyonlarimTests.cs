@@ -45,7 +45,7 @@ namespace GoogleSearchBot.Tests
             Task<string> istek = Task.Run(() =>
             {
                 HttpListenerContext context = listener.GetContext();
-                context.Response.Close(new byte[] { 60, 112, 62 }, false);
+                context.Response.Close(System.Text.Encoding.ASCII.GetBytes("<p>"), false);
                 return context.Request.HttpMethod + " " + context.Request.Url.AbsolutePath;
             });
             Environment.SetEnvironmentVariable("UPDATE_URL", "http://127.0.0.1:8731/Update/update_html.php");
